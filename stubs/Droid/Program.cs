@@ -66,7 +66,7 @@ namespace caltanor.Droid
                     listView.SelectedItem = item;
                 return;
             }
-            Element element = Walk(page, 0).FirstOrDefault(e => Text(e) == text);
+            Element element = Walk(page).FirstOrDefault(e => Text(e) == text);
             if (element == null)
             {
                 Console.WriteLine("nothing shows " + text);
@@ -84,7 +84,7 @@ namespace caltanor.Droid
         {
             var page = TopPage;
             Console.WriteLine("==== " + page.Title);
-            foreach (var element in Walk(page, 1))
+            foreach (var element in Walk(page))
             {
                 if (element is ListView listView)
                 {
@@ -125,7 +125,7 @@ namespace caltanor.Droid
         /// <summary>
         /// The visible elements under element, in order.
         /// </summary>
-        static IEnumerable<Element> Walk(Element element, int depth)
+        static IEnumerable<Element> Walk(Element element)
         {
             if (element is VisualElement visual && !visual.IsVisible)
                 yield break;
@@ -133,7 +133,7 @@ namespace caltanor.Droid
             if (element is ListView)
                 yield break;
             foreach (var child in ((IElementController)element).LogicalChildren)
-                foreach (var e in Walk(child, depth + 1))
+                foreach (var e in Walk(child))
                     yield return e;
         }
     }
