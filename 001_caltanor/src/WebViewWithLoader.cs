@@ -8,7 +8,7 @@ namespace caltanor
     public class WebViewWithLoader : ContentView
     {
         readonly WebView webView = new WebView();
-        readonly ActivityIndicator loader = new ActivityIndicator { IsRunning = true, Color = Color.Gray };
+        readonly ActivityIndicator loader = new ActivityIndicator { IsRunning = true };
 
         public WebViewWithLoader()
         {

@@ -24,17 +24,8 @@ namespace caltanor.Droid
 
         public Color GetNamedColor(string name) => Color.Default;
 
-        public double GetNamedSize(NamedSize size, Type targetElementType, bool useOldSizes)
-        {
-            switch (size)
-            {
-                case NamedSize.Micro: return 10;
-                case NamedSize.Small: return 12;
-                case NamedSize.Medium: return 16;
-                case NamedSize.Large: return 20;
-                default: return 14;
-            }
-        }
+        // Only the default font size is asked for, by every text view.
+        public double GetNamedSize(NamedSize size, Type targetElementType, bool useOldSizes) => 14;
 
         public Ticker CreateTicker() => throw new NotSupportedException();
 

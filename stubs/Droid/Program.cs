@@ -35,9 +35,9 @@ namespace caltanor.Droid
             app.SendSleepAsync().Wait();
         }
 
-        static MainNavPage Drawer => (MainNavPage)Application.Current.MainPage;
+        public static MainNavPage Drawer => (MainNavPage)Application.Current.MainPage;
 
-        static Page DetailPage => ((NavigationPage)Drawer.Detail).CurrentPage;
+        public static Page DetailPage => ((NavigationPage)Drawer.Detail).CurrentPage;
 
         /// <summary>
         /// The open popup, else the drawer while it shows, else the Detail's page.

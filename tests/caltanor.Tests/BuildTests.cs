@@ -12,7 +12,7 @@ namespace caltanor.Tests
         {
             var app = TestApp.Start();
 
-            Assert.IsType<HomePage>(TestApp.DetailPage);
+            Assert.IsType<HomePage>(Program.DetailPage);
             Assert.Equal(TimeZoneInfo.Local.Id, app.Properties["timezone"]);
         }
 
@@ -26,8 +26,8 @@ namespace caltanor.Tests
 
             Program.Tap(title);
 
-            Assert.IsType(pageType, TestApp.DetailPage);
-            Assert.Equal(title, TestApp.DetailPage.Title);
+            Assert.IsType(pageType, Program.DetailPage);
+            Assert.Equal(title, Program.DetailPage.Title);
         }
     }
 }

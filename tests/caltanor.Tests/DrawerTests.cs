@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using caltanor.Admob;
-using caltanor.MasterDetailNavigation;
+using caltanor.Droid;
 using caltanor.Pages;
 using Xamarin.Forms;
 using Xunit;
@@ -24,33 +24,31 @@ namespace caltanor.Tests
 
         static void Choose(string title)
         {
-            var listView = ((MainNavPageMaster)TestApp.Drawer.Master).ListView;
-            listView.SelectedItem = listView.ItemsSource.Cast<MainNavPageMenuItem>().Single(i => i.Title == title);
+            Program.Drawer.IsPresented = true;
+            Program.Tap(title);
         }
 
         [Fact]
         public void BurgerOpensAndClosesTheDrawer()
         {
             TestApp.Start();
-            var burger = (IMenuItemController)TestApp.DetailPage.ToolbarItems.Single();
+            var burger = (IMenuItemController)Program.DetailPage.ToolbarItems.Single();
 
             burger.Activate();
-            Assert.True(TestApp.Drawer.IsPresented);
+            Assert.True(Program.Drawer.IsPresented);
             burger.Activate();
-            Assert.False(TestApp.Drawer.IsPresented);
+            Assert.False(Program.Drawer.IsPresented);
         }
 
         [Fact]
         public void ChoosingAnItemOpensItsPageAndClosesTheDrawer()
         {
             TestApp.Start();
-            TestApp.Drawer.IsPresented = true;
-
             Choose("Latin America");
 
-            Assert.IsType<LatinAmericaPage>(TestApp.DetailPage);
-            Assert.Equal("Latin America", TestApp.DetailPage.Title);
-            Assert.False(TestApp.Drawer.IsPresented);
+            Assert.IsType<LatinAmericaPage>(Program.DetailPage);
+            Assert.Equal("Latin America", Program.DetailPage.Title);
+            Assert.False(Program.Drawer.IsPresented);
         }
 
         [Fact]

@@ -8,7 +8,7 @@ namespace caltanor.Tests
 {
     public class LanguageTests
     {
-        static string[] HomeTexts() => TestApp.Find<Label>(TestApp.DetailPage).Select(l => l.Text).ToArray();
+        static string[] HomeTexts() => TestApp.Find<Label>(Program.DetailPage).Select(l => l.Text).ToArray();
 
         [Theory]
         [InlineData("es-PE", "Fútbol Peruano", "Español", "Posiciones")]
@@ -17,7 +17,7 @@ namespace caltanor.Tests
         {
             TestApp.Start(culture);
 
-            Assert.Equal(title, TestApp.DetailPage.Title);
+            Assert.Equal(title, Program.DetailPage.Title);
             Assert.Contains(language, HomeTexts());
             Assert.Contains(button, HomeTexts());
         }
@@ -28,16 +28,16 @@ namespace caltanor.Tests
             var app = TestApp.Start("en-US");
 
             Program.Tap("English");
-            Assert.IsType<LanguageSelectorPopUp>(TestApp.Drawer.Navigation.ModalStack.Single());
+            Assert.IsType<LanguageSelectorPopUp>(Program.Drawer.Navigation.ModalStack.Single());
             Program.Tap("Spanish");
 
             Assert.Equal("es", app.Properties["language"]);
-            Assert.Empty(TestApp.Drawer.Navigation.ModalStack);
-            Assert.Equal("Fútbol Peruano", TestApp.DetailPage.Title);
+            Assert.Empty(Program.Drawer.Navigation.ModalStack);
+            Assert.Equal("Fútbol Peruano", Program.DetailPage.Title);
             Assert.Contains("Español", HomeTexts());
 
             TestApp.Start("en-US", keepProperties: true);
-            Assert.Equal("Fútbol Peruano", TestApp.DetailPage.Title);
+            Assert.Equal("Fútbol Peruano", Program.DetailPage.Title);
         }
     }
 }

@@ -3,7 +3,6 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using caltanor.Droid;
-using caltanor.MasterDetailNavigation;
 using Xamarin.Forms;
 using Xunit;
 
@@ -26,10 +25,6 @@ namespace caltanor.Tests
             app.SendStart();
             return app;
         }
-
-        public static MainNavPage Drawer => (MainNavPage)Application.Current.MainPage;
-
-        public static Page DetailPage => ((NavigationPage)Drawer.Detail).CurrentPage;
 
         public static IEnumerable<T> Find<T>(Element element) where T : Element
         {
