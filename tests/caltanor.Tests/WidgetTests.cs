@@ -23,6 +23,7 @@ namespace caltanor.Tests
 
             Assert.Equal(heights, webViews.Select(w => w.HeightRequest));
             Assert.All(webViews, w => Assert.Equal(App.WebViewWidth, w.WidthRequest));
+            Assert.All(webViews, w => Assert.Contains("/iframe/?", ((UrlWebViewSource)w.Source).Url));
             if (readsTimeZone)
                 Assert.All(webViews, w => Assert.Contains("timezone=Test/Zone&", ((UrlWebViewSource)w.Source).Url));
         }
