@@ -12,11 +12,11 @@ namespace caltanor
     public partial class App : Application
     {
         public static IAdInterstitial adInterstitial;
-        public static int AddCounter;
+        public static int AdCounter;
         /// <summary>
         /// Page changes from the drawer between two interstitial ads.
         /// </summary>
-        public static int PagesLoadedTillShowAdd = 3;
+        public static int PagesLoadedTillShowAd = 3;
         /// <summary>
         /// The widgets' width.
         /// </summary>

@@ -24,7 +24,7 @@ namespace caltanor.MasterDetailNavigation
                 IsPresented = !IsPresented;
             });
 
-            App.AddCounter = 1;
+            App.AdCounter = 1;
         }
 
 
@@ -46,18 +46,18 @@ namespace caltanor.MasterDetailNavigation
             MasterPage.ListView.SelectedItem = null;
 
             // With the counter reset to zero after an ad, the next ad waits for
-            // PagesLoadedTillShowAdd + 1 changes; starting at 1 makes the first one come a change
+            // PagesLoadedTillShowAd + 1 changes; starting at 1 makes the first one come a change
             // sooner.
-            if (App.AddCounter < App.PagesLoadedTillShowAdd)
+            if (App.AdCounter < App.PagesLoadedTillShowAd)
             {
-                App.AddCounter++;
+                App.AdCounter++;
             }
             else
             {
                 // The counter resets only when the ad really shows, so a failed ad is tried again
                 // on the next page change.
                 if (App.adInterstitial.ShowAd())
-                    App.AddCounter = 0;
+                    App.AdCounter = 0;
             }
         }
     }
