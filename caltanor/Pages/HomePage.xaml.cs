@@ -40,7 +40,7 @@ namespace caltanor.Pages
             languageIcon.Source = currentLanguage.ToLower() + ".png";
             languageText.Text = TranslateExtension.ProvideValue(currentLanguage );
 
-            var menuOptionsTitles = new[] {
+            var competitionTitles = new[] {
                AppResources.PrimeraDivision,
                AppResources.SegundaDivision,
                AppResources.Libertadores,
@@ -48,10 +48,10 @@ namespace caltanor.Pages
                AppResources.Country
             };
 
-            competitionsListView.ItemsSource = menuOptionsTitles;
+            competitionsListView.ItemsSource = competitionTitles;
             // Each list row is taken to be about 30 units tall; sizing the list to fit keeps it
             // from scrolling inside the outer ScrollView. Five entries give a height of 150.
-            competitionsListView.HeightRequest = menuOptionsTitles.Length * 30;
+            competitionsListView.HeightRequest = competitionTitles.Length * 30;
            
         }
 
@@ -66,7 +66,7 @@ namespace caltanor.Pages
         void Handle_Positions_Clicked(object sender, EventArgs e)
         {
             var page = new PositionsPage();
-            page.Title = caltanor.Localization.AppResources.Positions;
+            page.Title = AppResources.Positions;
             // These pages are not pushed here; they are sent as a "HomeButtonClicked" message from
             // the App, so the subscriber must use exactly this message name and these sender and
             // argument types.
@@ -77,7 +77,7 @@ namespace caltanor.Pages
         void Handle_Scorers_Clicked(object sender, EventArgs e)
         {
             var page = new ScorersPage();
-            page.Title = caltanor.Localization.AppResources.Scorers;
+            page.Title = AppResources.Scorers;
             MessagingCenter.Send<App, Page>((App)Application.Current, "HomeButtonClicked", page);
 
         }
@@ -85,7 +85,7 @@ namespace caltanor.Pages
         void Handle_Round_Clicked(object sender, EventArgs e)
         {
             var page = new RoundPage();
-            page.Title = caltanor.Localization.AppResources.Round;
+            page.Title = AppResources.Round;
             MessagingCenter.Send<App, Page>((App)Application.Current, "HomeButtonClicked", page);
 
         }
